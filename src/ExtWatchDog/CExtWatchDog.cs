@@ -1,0 +1,26 @@
+using System;
+using GC.CS.Plugin;
+using GC.CS.ExtTools;
+
+namespace GC.CS.ExtWatchDog
+{
+    public class CExtWatchDog : IExportChildItems
+    {
+        #region IExportChildItems的成员
+
+        /// <summary>
+        /// Exposes exactly one child item, the tool entry; returns 0 and the array always has
+        /// length 1.
+        /// </summary>
+        public int ExportChildItem(out GC.CS.Plugin.CDemoChildItem[] chileItems)
+        {
+            chileItems = null;
+            chileItems = new CDemoChildItem[1];
+            chileItems[0] = new CChildItemFollowDraw();
+
+            return 0;
+        }
+
+        #endregion
+    }
+}
