@@ -81,7 +81,7 @@ namespace GC.CS.ExtTools
         /// <summary>
         /// Runs on every resize of the panel, so ShowItems must stay cheap.
         /// </summary>
-        private void ChildCtrlDi_SizeChanged(object sender, System.EventArgs e)
+        private void ChildCtrlFollowDraw_SizeChanged(object sender, System.EventArgs e)
         {
             ShowItems();
         }
@@ -145,7 +145,7 @@ namespace GC.CS.ExtTools
             this.Controls.Add(this.ctrlZedGraph1);
             this.Name = "ChildCtrlFollowDraw";
             this.Size = new System.Drawing.Size(383, 322);
-            this.SizeChanged += new System.EventHandler(this.ChildCtrlDi_SizeChanged);
+            this.SizeChanged += new System.EventHandler(this.ChildCtrlFollowDraw_SizeChanged);
             this.ResumeLayout(false);
 
         }
