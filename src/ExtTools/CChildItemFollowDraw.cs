@@ -24,10 +24,10 @@ namespace GC.CS.ExtTools
         {
             // A new panel is built on each call; the index passed in is stored as the panel's
             // ItemIndex and its title comes from menuText.
-            ChildCtrlFollowDraw moveItem = new ChildCtrlFollowDraw();
-            moveItem.Text = this.menuText;
-            moveItem.ItemIndex = index;
-            return moveItem;
+            ChildCtrlFollowDraw childCtrl = new ChildCtrlFollowDraw();
+            childCtrl.Text = this.menuText;
+            childCtrl.ItemIndex = index;
+            return childCtrl;
         }
         #endregion
 
