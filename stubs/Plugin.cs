@@ -18,7 +18,7 @@ namespace GC.CS.Plugin
     /// </summary>
     public interface IExportChildItems
     {
-        int ExportChildItem(out CDemoChildItem[] chileItems);
+        int ExportChildItem(out CDemoChildItem[] childItems);
     }
 
     /// <summary>

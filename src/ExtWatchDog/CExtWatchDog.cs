@@ -12,11 +12,11 @@ namespace GC.CS.ExtWatchDog
         /// Exposes exactly one child item, the tool entry; returns 0 and the array always has
         /// length 1.
         /// </summary>
-        public int ExportChildItem(out GC.CS.Plugin.CDemoChildItem[] chileItems)
+        public int ExportChildItem(out GC.CS.Plugin.CDemoChildItem[] childItems)
         {
-            chileItems = null;
-            chileItems = new CDemoChildItem[1];
-            chileItems[0] = new CChildItemFollowDraw();
+            childItems = null;
+            childItems = new CDemoChildItem[1];
+            childItems[0] = new CChildItemFollowDraw();
 
             return 0;
         }
